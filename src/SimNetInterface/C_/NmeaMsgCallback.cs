@@ -1,0 +1,4 @@
+namespace Torrimex.Navsuite.SimNetInterface
+{
+    public delegate void NmeaMsgCallback(ref NMEA_MSG_T frame);
+}
