@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using Torrimex.Toolkit.Diagnostics;
-using Torrimex.Navsuite.SimNetTypes;
 
 namespace Torrimex.Navsuite.SimNetInterface
 {

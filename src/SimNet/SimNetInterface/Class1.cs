@@ -291,6 +291,14 @@ namespace Torrimex.Navsuite.SimNetInterface
         public static extern void ResetParametersApp(int wResetType);
 
         /// <summary>
+        /// Which SimNet parameters ResetParametersApp puts back to their defaults.
+        /// </summary>
+        public enum eResetParamsTypes { RESET_ALL, RESET_EXCL_OPERATING }
+
+        [DllImport("DllSimNetTest.dll", EntryPoint = "ResetParametersApp")]
+        public static extern void ResetParametersApp(eResetParamsTypes wResetType);
+
+        /// <summary>
         /// Reads the unique number from the currently loaded
         /// parameter set into the name parameter.
         /// </summary>
