@@ -135,6 +135,12 @@ int16_t wLogAppEventFromNet(void)
 }
 
 /* ---- parameters and EEPROM ---- */
+static void SetBitVar(uint16_t varId, int32_t value)
+{
+    bitVars[varId] = value;
+    bitVarSet[varId] = 1;
+}
+
 void ResetParametersApp(int32_t resetType)
 {
     devInstance = sysInstance = 0;
@@ -157,19 +163,20 @@ void SetEepromBuf(const char *buffer)
     long value;
     int id;
     ResetParametersApp(0);
-    for (; buffer; buffer = strchr(buffer, '\n') ? strchr(buffer, '\n') + 1 : NULL)
+    while (buffer)
     {
-        if (sscanf(buffer, "%31[^=\n]=%ld", key, &value) != 2)
-            continue;
-        if (strcmp(key, "DevInstance") == 0)
-            devInstance = (uint8_t)value;
-        else if (strcmp(key, "SysInstance") == 0)
-            sysInstance = (uint8_t)value;
-        else if ((id = atoi(key)) >= PARAM_FIRST && id < PARAM_END)
+        if (sscanf(buffer, "%31[^=\n]=%ld", key, &value) == 2)
         {
-            bitVars[id] = (int32_t)value;
-            bitVarSet[id] = 1;
+            if (strcmp(key, "DevInstance") == 0)
+                devInstance = (uint8_t)value;
+            else if (strcmp(key, "SysInstance") == 0)
+                sysInstance = (uint8_t)value;
+            else if ((id = atoi(key)) >= PARAM_FIRST && id < PARAM_END)
+                SetBitVar((uint16_t)id, (int32_t)value);
         }
+        buffer = strchr(buffer, '\n');
+        if (buffer)
+            buffer++;
     }
 }
 
@@ -218,12 +225,6 @@ uint8_t bCorrectSelDevice(SEL_DEV_DATA_TS *devData) { return 0; }
 void EnableSource(uint16_t dataType, uint8_t enable) {}
 
 /* ---- variables and status flags ---- */
-static void SetBitVar(uint16_t varId, int32_t value)
-{
-    bitVars[varId] = value;
-    bitVarSet[varId] = 1;
-}
-
 void SetForegBitVar(uint16_t varId, int32_t value) { SetBitVar(varId, value); }
 void SetTxBitVar(uint16_t varId, int32_t value) { SetBitVar(varId, value); }
 void SetBitParamVar(uint8_t thread, uint16_t varId, int32_t value) { SetBitVar(varId, value); }
