@@ -44,6 +44,11 @@ public class StackTests
         return new NmeaMessage(pgn, (ushort)size, data, priority, destAddr, sourceAddr);
     }
 
+    private static SimNetMulticastEvents.NmeaMessageCallback Record(List<KeyValuePair<string, NmeaMessage>> log, string kind)
+    {
+        return m => log.Add(new KeyValuePair<string, NmeaMessage>(kind, m));
+    }
+
     private static void AssertSame(NmeaMessage expected, NmeaMessage actual)
     {
         Assert.Equal(expected.PGN, actual.PGN);
@@ -88,9 +93,9 @@ public class StackTests
     public void SentMessagesReachTheStackWhole()
     {
         var sent = new List<KeyValuePair<string, NmeaMessage>>();
-        SimNetMulticastEvents.NmeaMessageCallback frame = m => sent.Add(new KeyValuePair<string, NmeaMessage>("frame", m));
-        SimNetMulticastEvents.NmeaMessageCallback fast = m => sent.Add(new KeyValuePair<string, NmeaMessage>("fast", m));
-        SimNetMulticastEvents.NmeaMessageCallback multi = m => sent.Add(new KeyValuePair<string, NmeaMessage>("multi", m));
+        SimNetMulticastEvents.NmeaMessageCallback frame = Record(sent, "frame");
+        SimNetMulticastEvents.NmeaMessageCallback fast = Record(sent, "fast");
+        SimNetMulticastEvents.NmeaMessageCallback multi = Record(sent, "multi");
         SimNetMulticastEvents.FrameSent += frame;
         SimNetMulticastEvents.FastPacketSent += fast;
         SimNetMulticastEvents.MultiPacketSent += multi;
@@ -153,10 +158,10 @@ public class StackTests
     {
         var received = new List<KeyValuePair<string, NmeaMessage>>();
         byte address = 0;
-        SimNetMulticastEvents.NmeaMessageCallback frame = m => received.Add(new KeyValuePair<string, NmeaMessage>("frame", m));
-        SimNetMulticastEvents.NmeaMessageCallback single = m => received.Add(new KeyValuePair<string, NmeaMessage>("single", m));
-        SimNetMulticastEvents.NmeaMessageCallback fast = m => received.Add(new KeyValuePair<string, NmeaMessage>("fast", m));
-        SimNetMulticastEvents.NmeaMessageCallback multi = m => received.Add(new KeyValuePair<string, NmeaMessage>("multi", m));
+        SimNetMulticastEvents.NmeaMessageCallback frame = Record(received, "frame");
+        SimNetMulticastEvents.NmeaMessageCallback single = Record(received, "single");
+        SimNetMulticastEvents.NmeaMessageCallback fast = Record(received, "fast");
+        SimNetMulticastEvents.NmeaMessageCallback multi = Record(received, "multi");
         AddressChangedCallback claimed = a => address = a;
         SimNetMulticastEvents.FrameReceived += frame;
         SimNetMulticastEvents.SingleFrameReceived += single;
