@@ -64,7 +64,7 @@ public class SimVarTests
         Assert.True(level.Valid);
         level.Value = 65535;
         Assert.False(level.Valid);
-        Assert.Equal(3, changes);
+        Assert.Equal(2, changes);
     }
 
     [Theory]
@@ -145,6 +145,10 @@ public class SimVarTests
         Assert.Equal(0xFF, id.GetValue(1));
         Assert.Equal(0, id.GetValue(3));
         Assert.Equal("0x0AFF01", id.GetValueString());
+
+        var unnamed = new SimVarByteParam();
+        Assert.Equal(0, unnamed.GetValue(0));
+        Assert.Equal("0x", unnamed.GetValueString());
     }
 
     [Fact]

@@ -324,7 +324,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 				nmeaMessage.priority = eventInfo.Message.priority;
 				nmeaMessage.size = eventInfo.Message.size;
 				nmeaMessage.SourceAddr = eventInfo.Message.SourceAddr;
-				_FrameReceived(nmeaMessage);
+				_FrameReceived?.Invoke(nmeaMessage);
 			}
 		}
 		/// <summary>
@@ -343,7 +343,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 				nmeaMessage.priority = eventInfo.Message.priority;
 				nmeaMessage.size = eventInfo.Message.size;
 				nmeaMessage.SourceAddr = eventInfo.Message.SourceAddr;
-				_FrameSent(nmeaMessage);
+				_FrameSent?.Invoke(nmeaMessage);
 			}
 		}
 
@@ -363,7 +363,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 				nmeaMessage.priority = eventInfo.Message.priority;
 				nmeaMessage.size = eventInfo.Message.size;
 				nmeaMessage.SourceAddr = eventInfo.Message.SourceAddr;
-				_FastPacketReceived(nmeaMessage);
+				_FastPacketReceived?.Invoke(nmeaMessage);
 			}
 		}
 		/// <summary>
@@ -382,7 +382,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 				nmeaMessage.priority = eventInfo.Message.priority;
 				nmeaMessage.size = eventInfo.Message.size;
 				nmeaMessage.SourceAddr = eventInfo.Message.SourceAddr;
-				_FastPacketSent(nmeaMessage);
+				_FastPacketSent?.Invoke(nmeaMessage);
 			}
 		}
 		/// <summary>
@@ -401,7 +401,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 				nmeaMessage.priority = eventInfo.Message.priority;
 				nmeaMessage.size = eventInfo.Message.size;
 				nmeaMessage.SourceAddr = eventInfo.Message.SourceAddr;
-				_MultiPacketReceived(nmeaMessage);
+				_MultiPacketReceived?.Invoke(nmeaMessage);
 			}
 		}
 
@@ -421,7 +421,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 				nmeaMessage.priority = eventInfo.Message.priority;
 				nmeaMessage.size = eventInfo.Message.size;
 				nmeaMessage.SourceAddr = eventInfo.Message.SourceAddr;
-				_MultiPacketSent(nmeaMessage);
+				_MultiPacketSent?.Invoke(nmeaMessage);
 			}
 		}
 		/// <summary>
@@ -433,7 +433,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 		{
 			if (_AddressChanged != null)
 			{
-				_AddressChanged(address);
+				_AddressChanged?.Invoke(address);
 			}
 		}
 
@@ -453,7 +453,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 				nmeaMessage.priority = eventInfo.Message.priority;
 				nmeaMessage.size = eventInfo.Message.size;
 				nmeaMessage.SourceAddr = eventInfo.Message.SourceAddr;
-				_SingleFrameReceived(nmeaMessage);
+				_SingleFrameReceived?.Invoke(nmeaMessage);
 			}
 		}
 
@@ -467,14 +467,14 @@ namespace Torrimex.Navsuite.SimNetInterface
 			{
 				if (_busOff != null)
 				{
-					_busOff(null, EventArgs.Empty);
+					_busOff?.Invoke(null, EventArgs.Empty);
 				}
 			}
 			else
 			{
 				if (_busOn != null)
 				{
-					_busOn(null, EventArgs.Empty);
+					_busOn?.Invoke(null, EventArgs.Empty);
 				}
 			}
 		}

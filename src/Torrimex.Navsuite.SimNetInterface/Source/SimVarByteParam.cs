@@ -7,6 +7,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 		public SimVarByteParam() : base("No name")
 		{
 			_VarTypeStr = "Byte parameter";
+			_Data = new byte[0];
 		}
 
 		public SimVarByteParam(string strName, string strInitUnit, int wNumOfBytes) : base(strName)

@@ -143,7 +143,8 @@ namespace Torrimex.Navsuite.SimNetInterface
 							_Valid = false;
 						}
 					}
-					OnValidChanged();
+					if (_Valid == value)
+						OnValidChanged();
 				}
 			}
 		}

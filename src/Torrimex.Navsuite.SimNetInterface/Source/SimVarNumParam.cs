@@ -20,7 +20,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 		}
 
 		public SimVarNumParam(string strName, string strInitUnit, double dInitValue,
-			double dMinValue, double dMaxValue, ushort uwNumId, ushort uwScale):base(strName, uwScale, uwNumId)
+			double dMinValue, double dMaxValue, ushort uwNumId, double dScale):base(strName, dScale, uwNumId)
 		{
 			_MaxValue = dMaxValue;
 			_MinValue = dMinValue;

@@ -30,9 +30,9 @@ namespace Torrimex.Navsuite.SimNetInterface
 					case VarType.uint8:
 						return (toValidate.Value < (double)Byte.MaxValue - 2 );
 					case VarType.float64: // double
-						return (toValidate.Value < (double)Int64.MaxValue - 2 );
+						return (toValidate.Value < Double.MaxValue - 2 );
 					case VarType.float32: // single
-						return (toValidate.Value < (double)Int32.MaxValue - 2 );
+						return (toValidate.Value < (double)Single.MaxValue - 2 );
 
 					default : // undef(default) and cstr(constant string)
 						return true;
