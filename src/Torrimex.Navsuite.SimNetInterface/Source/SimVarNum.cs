@@ -144,7 +144,9 @@ namespace Torrimex.Navsuite.SimNetInterface
 						}
 					}
 					if (_Valid == value)
+					{
 						OnValidChanged();
+					}
 				}
 			}
 		}
