@@ -205,7 +205,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// <summary>
         /// Read the next available Id of the application event queue sent from the network.
         /// </summary>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "wLogAppEventFromNet")]
+        [DllImport(SimNetDll, EntryPoint = "wLogAppEventFromNet")]
         public static extern short wLogAppEventFromNet();
 
         [DllImport(SimNetDll, EntryPoint = "SetAppEventFromNet")]
@@ -274,20 +274,20 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// Get the Eeprom buffer.
         /// </summary>
         /// <param name="s">Eeprom buffer contents</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "GetEepromBuf")]
+        [DllImport(SimNetDll, EntryPoint = "GetEepromBuf")]
         public static extern void GetEepromBuf([Out] StringBuilder s);
 
         /// <summary>
         /// Set the Eeprom buffer.
         /// </summary>
         /// <param name="s">Eeprom buffer contents</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetEepromBuf")]
+        [DllImport(SimNetDll, EntryPoint = "SetEepromBuf")]
         public static extern void SetEepromBuf(string s);
 
         /// <summary>
         /// Reset all or a part of the SimNet parameters from application
         /// </summary>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ResetParametersApp")]
+        [DllImport(SimNetDll, EntryPoint = "ResetParametersApp")]
         public static extern void ResetParametersApp(int wResetType);
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         public enum eResetParamsTypes { RESET_ALL, RESET_EXCL_OPERATING }
 
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ResetParametersApp")]
+        [DllImport(SimNetDll, EntryPoint = "ResetParametersApp")]
         public static extern void ResetParametersApp(eResetParamsTypes wResetType);
 
         /// <summary>
@@ -304,13 +304,13 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="name">NmeaDeviceName</param>
         /// <returns>If the read operation was sucessfull</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ReadUniqueNumberParameter")]
+        [DllImport(SimNetDll, EntryPoint = "ReadUniqueNumberParameter")]
         public static extern Byte ReadUniqueNumberParameter(ref tDeviceName name);
 
         /// <summary>
         ///  Write the current device's unique number to the parameter.
         /// </summary>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "WriteUniqueNumberParameter")]
+        [DllImport(SimNetDll, EntryPoint = "WriteUniqueNumberParameter")]
         public static extern void WriteUniqueNumberParameter(ref tDeviceName name);
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// for SinNet address claim.Done for endian compatibility
         /// </summary>
         /// <returns>The identity number</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ulGetSimNetIdentityNumber")]
+        [DllImport(SimNetDll, EntryPoint = "ulGetSimNetIdentityNumber")]
         public static extern uint ulGetSimNetIdentityNumber();
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwParamId"></param>
         /// <param name="ubTxMsgType"></param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetSysParamSelDevFromApp")]
+        [DllImport(SimNetDll, EntryPoint = "SetSysParamSelDevFromApp")]
         public static extern void SetSysParamSelDevFromApp(ushort uwParamId, byte ubTxMsgType);
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="ubDataType"></param>
         /// <returns>network address of the selected device</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ubGetSelDevOwner")]
+        [DllImport(SimNetDll, EntryPoint = "ubGetSelDevOwner")]
         public static extern byte ubGetSelDevOwner(byte ubDataType);
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="ubDataType"></param>
         /// <returns>Serial number of the selected device</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ubGetSelDevChgStamp")]
+        [DllImport(SimNetDll, EntryPoint = "ubGetSelDevChgStamp")]
         public static extern byte ubGetSelDevChgStamp(byte ubDataType);
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="ubDataType"></param>
         /// <param name="pDevTag"></param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "GetSelDevTag")]
+        [DllImport(SimNetDll, EntryPoint = "GetSelDevTag")]
         public static extern void GetSelDevTag(byte ubDataType, [Out] StringBuilder pDevTag);
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="ubDataType"></param>
         /// <returns>The device instance</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ubGetSelDevMsgInst")]
+        [DllImport(SimNetDll, EntryPoint = "ubGetSelDevMsgInst")]
         public static extern byte ubGetSelDevMsgInst(byte ubDataType);
 
 
@@ -401,21 +401,21 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="ubDataType"></param>
         /// <returns>The network address.</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ubGetSelDevNetAddr")]
+        [DllImport(SimNetDll, EntryPoint = "ubGetSelDevNetAddr")]
         public static extern byte ubGetSelDevNetAddr(byte ubDataType);
 
         /// <summary>
         /// Get the current device selection mode.
         /// </summary>
         /// <returns>The current device selection mode.</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "uwGetDevSelMode")]
+        [DllImport(SimNetDll, EntryPoint = "uwGetDevSelMode")]
         public static extern ushort uwGetDevSelMode();
 
         /// <summary>
         /// Initialize automatic searching and selecting (changed 2004-09-24)
         /// </summary>
         /// <param name="bOnlySources"></param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "InitAutoSearchAndSelect")]
+        [DllImport(SimNetDll, EntryPoint = "InitAutoSearchAndSelect")]
         public static extern void InitAutoSearchAndSelect(byte bOnlySources);
 
         //--------------------- Devic selections ------------------------
@@ -424,14 +424,14 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// Get manually searching data type index.
         /// </summary>
         /// <returns>Data type index.</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ubGetActiveDataType")]
+        [DllImport(SimNetDll, EntryPoint = "ubGetActiveDataType")]
         public static extern byte ubGetActiveDataType();
 
         /// <summary>
         /// Get no. of devices found during manual search
         /// </summary>
         /// <returns>No. of devices found during manual search.</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "uwGetNumOfDevFound")]
+        [DllImport(SimNetDll, EntryPoint = "uwGetNumOfDevFound")]
         public static extern ushort uwGetNumOfDevFound();
 
         /// <summary>
@@ -440,14 +440,14 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="pGetDevInfo"></param>
         /// <param name="uwFoundIndex"></param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "GetFoundDevInfo")]
+        [DllImport(SimNetDll, EntryPoint = "GetFoundDevInfo")]
         public static extern void GetFoundDevInfo(ref DEVICE_DATA_TS pGetDevInfo, ushort uwFoundIndex);
 
         /// <summary>
         ///  Start to search manually available devices
         /// </summary>
         /// <param name="ubDataType"></param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "InitManualSearchDevices")]
+        [DllImport(SimNetDll, EntryPoint = "InitManualSearchDevices")]
         public static extern void InitManualSearchDevices(byte ubDataType);
 
         /// <summary>
@@ -456,14 +456,14 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="ubFoundIndex"></param>
         /// <returns>Ok (true.false)</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "bSelectDevFromApp")]
+        [DllImport(SimNetDll, EntryPoint = "bSelectDevFromApp")]
         public static extern byte bSelectDevFromApp(byte ubFoundIndex);
 
         /// <summary>
         /// Sets simnet events to available (SimNet foreground sends talker events).
         /// </summary>
         /// <param name="ubDataTypeId"></param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetSimNetEventsAvailable")]
+        [DllImport(SimNetDll, EntryPoint = "SetSimNetEventsAvailable")]
         public static extern void SetSimNetEventsAvailable(byte ubDataTypeId);
 
         /// <summary>
@@ -471,14 +471,14 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="ubDataType"></param>
         /// <param name="bSet">Send Data</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetDataOwnerFromApp")]
+        [DllImport(SimNetDll, EntryPoint = "SetDataOwnerFromApp")]
         public static extern void SetDataOwnerFromApp(byte ubDataType, byte bSet);
 
         /// <summary>
         /// Checks if the  device selection has changed.
         /// </summary>
         /// <returns></returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "bCheckDevSelChange")]
+        [DllImport(SimNetDll, EntryPoint = "bCheckDevSelChange")]
         public static extern byte bCheckDevSelChange();
 
 
@@ -486,7 +486,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// Resets the device.
         /// </summary>
         /// <param name="wResetType">Type of reset.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ResetDevSel")]
+        [DllImport(SimNetDll, EntryPoint = "ResetDevSel")]
         public static extern void ResetDevSel(int wResetType);
 
         /// <summary>
@@ -494,7 +494,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// that it is the current source of its data type.
         /// </summary>
         /// <param name="pDevData"></param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "CheckReprMessage")]
+        [DllImport(SimNetDll, EntryPoint = "CheckReprMessage")]
         public static extern void CheckReprMessage(ref SEL_DEV_DATA_TS pDevData);
 
         /// <summary>
@@ -503,7 +503,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="pDevData"></param>
         /// <returns></returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "bCorrectSelDevice")]
+        [DllImport(SimNetDll, EntryPoint = "bCorrectSelDevice")]
         public static extern byte bCorrectSelDevice(ref SEL_DEV_DATA_TS pDevData);
 
         /// <summary>
@@ -511,7 +511,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwVarId">Variable Id.</param>
         /// <param name="lVarValue">Variable value.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetForegBitVar")]
+        [DllImport(SimNetDll, EntryPoint = "SetForegBitVar")]
         public static extern void SetForegBitVar(ushort uwVarId, int lVarValue);
 
         /// <summary>
@@ -519,7 +519,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwVarId">Variable Id.</param>
         /// <param name="VarValue">Variable value</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetForegByteVar")]
+        [DllImport(SimNetDll, EntryPoint = "SetForegByteVar")]
         public static extern void SetForegByteVar(ushort uwVarId, [In] [MarshalAs(UnmanagedType.LPArray, SizeConst = DEV_ID_BYTES)] byte[] VarValue);
 
         /// <summary>
@@ -528,7 +528,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// <param name="uwVarId">Variable Id.</param>
         /// <param name="lVarValue">Variable value.</param>
         /// <param name="isMagnetic">If the data is magnetic (true/false)</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetForegHeadingVar")]
+        [DllImport(SimNetDll, EntryPoint = "SetForegHeadingVar")]
         public static extern void SetForegHeadingVar(ushort uwVarId, int lVarValue, bool isMagnetic);
 
         /// <summary>
@@ -536,7 +536,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwVarId">Variable Id.</param>
         /// <returns>Bit parameter type value.</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "lGetForegBitVar")]
+        [DllImport(SimNetDll, EntryPoint = "lGetForegBitVar")]
         public static extern int lGetForegBitVar(ushort uwVarId);
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// <param name="uwVarId">Variable Id.</param>
         /// <param name="isMagnetic">Is Magnetic (true/false)</param>
         /// <returns>Bit parameter type value (value, true, false)</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "lGetForegHeadingVar")]
+        [DllImport(SimNetDll, EntryPoint = "lGetForegHeadingVar")]
         public static extern int lGetForegHeadingVar(ushort uwVarId, bool isMagnetic);
 
         /// <summary>
@@ -553,7 +553,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="ubDataType"></param>
         /// <param name="bEnable"></param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "EnableSource")]
+        [DllImport(SimNetDll, EntryPoint = "EnableSource")]
         public static extern void EnableSource(ushort ubDataType, byte bEnable);
 
         /// <summary>
@@ -562,7 +562,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwVarId">Variable Id.</param>
         /// <param name="lVarValue">Variable value.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetTxBitVar")]
+        [DllImport(SimNetDll, EntryPoint = "SetTxBitVar")]
         public static extern void SetTxBitVar(ushort uwVarId, int lVarValue);
 
         /// <summary>
@@ -570,7 +570,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwVarId">Variable Id.</param>
         /// <param name="ubStatusFlag">Status flag to set.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetTxStatusVar")]
+        [DllImport(SimNetDll, EntryPoint = "SetTxStatusVar")]
         public static extern void SetTxStatusVar(ushort uwVarId, byte ubStatusFlag);
 
         /// <summary>
@@ -578,7 +578,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwVarId">Variable Id.</param>
         /// <param name="ubStatusFlag">Status flag to reset.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ResetTxStatusVar")]
+        [DllImport(SimNetDll, EntryPoint = "ResetTxStatusVar")]
         public static extern void ResetTxStatusVar(ushort uwVarId, byte ubStatusFlag);
 
 
@@ -587,14 +587,14 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwVarId">Variable Id.</param>
         /// <returns>Status code.</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ubGetTxStatusVar")]
+        [DllImport(SimNetDll, EntryPoint = "ubGetTxStatusVar")]
         public static extern byte ubGetTxStatusVar(ushort uwVarId);
 
         /// <summary>
         /// Sets a new instance number for the device.
         /// </summary>
         /// <param name="ubNewDevInst">New Device Instance.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetSimNetDevInstance")]
+        [DllImport(SimNetDll, EntryPoint = "SetSimNetDevInstance")]
         public static extern void SetSimNetDevInstance(byte ubNewDevInst);
 
 
@@ -602,7 +602,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// Sets a new lower instance number for the device.
         /// </summary>
         /// <param name="ubNewDevInst">New Device Instance.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetSimNetDevInstLower")]
+        [DllImport(SimNetDll, EntryPoint = "SetSimNetDevInstLower")]
         public static extern void SetSimNetDevInstLower(byte ubNewDevInst);
 
 
@@ -610,28 +610,28 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// Sets a new upper instance number for the device.
         /// </summary>
         /// <param name="ubNewDevInst">New Device Instance.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetSimNetDevInstUpper")]
+        [DllImport(SimNetDll, EntryPoint = "SetSimNetDevInstUpper")]
         public static extern void SetSimNetDevInstUpper(byte ubNewDevInst);
 
         /// <summary>
         /// Get the current device instance.
         /// </summary>
         /// <returns>Device Instance.</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ubGetSimNetDevInstance")]
+        [DllImport(SimNetDll, EntryPoint = "ubGetSimNetDevInstance")]
         public static extern byte ubGetSimNetDevInstance();
 
         /// <summary>
         /// Set new SimNet system instance.
         /// </summary>
         /// <param name="ubNewSysInst">System Instance.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetSimNetSysInstance")]
+        [DllImport(SimNetDll, EntryPoint = "SetSimNetSysInstance")]
         public static extern void SetSimNetSysInstance(byte ubNewSysInst);
 
         /// <summary>
         /// Retreive current SimNet system instance.
         /// </summary>
         /// <returns>System Instance.</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ubGetSimNetSysInstance")]
+        [DllImport(SimNetDll, EntryPoint = "ubGetSimNetSysInstance")]
         public static extern byte ubGetSimNetSysInstance();
 
         /// <summary>
@@ -639,7 +639,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwParamId">Param Id.</param>
         /// <param name="ubDestAddress">Dest Address.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "RequestParamFromNet")]
+        [DllImport(SimNetDll, EntryPoint = "RequestParamFromNet")]
         public static extern void RequestParamFromNet(ushort uwParamId, byte ubDestAddress);
 
         /// <summary>
@@ -647,7 +647,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwVarId">Variable Id.</param>
         /// <returns>Variable Status Code.</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ubGetForegStatusVar")]
+        [DllImport(SimNetDll, EntryPoint = "ubGetForegStatusVar")]
         public static extern byte ubGetForegStatusVar(ushort uwVarId);
 
         /// <summary>
@@ -655,7 +655,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwVarId">Variable Id.</param>
         /// <param name="ubStatusFlag">Status Flag.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ResetStatusVarForeg")]
+        [DllImport(SimNetDll, EntryPoint = "ResetStatusVarForeg")]
         public static extern void ResetStatusVarForeg(ushort uwVarId, byte ubStatusFlag);
 
         /// <summary>
@@ -663,7 +663,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwVarId">Variable Id.</param>
         /// <param name="pubVarValue">Array of Variable Value.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "GetForegByteVar")]
+        [DllImport(SimNetDll, EntryPoint = "GetForegByteVar")]
         public static extern void GetForegByteVar(ushort uwVarId, [Out, MarshalAs(UnmanagedType.LPArray, SizeConst = DEV_ID_BYTES)] byte[] pubVarValue);
 
         /// <summary>
@@ -671,42 +671,42 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwVarId">Variable Id.</param>
         /// <param name="ubStatusFlag">Status Flag.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ResetStatusVarBackg")]
+        [DllImport(SimNetDll, EntryPoint = "ResetStatusVarBackg")]
         public static extern void ResetStatusVarBackg(ushort uwVarId, byte ubStatusFlag);
 
         /// <summary>
         /// Set an event from application
         /// </summary>
         /// <param name="uwEventId">Event Id.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetEventFromApp")]
+        [DllImport(SimNetDll, EntryPoint = "SetEventFromApp")]
         public static extern void SetEventFromApp(ushort uwEventId, int lEventData);
 
         /// <summary>
         /// Read frames on the CAN bus directly from the CAN Bus Detail Thread
         /// </summary>
         /// <param name="prgulGetIds"></param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "wGetCanFramesRead")]
+        [DllImport(SimNetDll, EntryPoint = "wGetCanFramesRead")]
         public static extern short wGetCanFramesRead(uint[] prgulGetIds);
 
         /// <summary>
         /// Get the CAN Status string for displaying on the PC
         /// </summary>
         /// <param name="szStatString"></param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "GetCanStatus")]
+        [DllImport(SimNetDll, EntryPoint = "GetCanStatus")]
         public static extern void GetCanStatus([Out] StringBuilder szStatString);
 
         /// <summary>
         /// In this simulator, the send happens immediately so this function only returns 0.
         /// </summary>
         /// <returns></returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "wGetCanFramesTransmitted")]
+        [DllImport(SimNetDll, EntryPoint = "wGetCanFramesTransmitted")]
         public static extern short wGetCanFramesTransmitted();
 
         /// <summary>
         /// Gets the CAN receive error counter
         /// </summary>
         /// <returns></returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "GetCanReceiveErrorCounter")]
+        [DllImport(SimNetDll, EntryPoint = "GetCanReceiveErrorCounter")]
         public static extern short GetCanReceiveErrorCounter();
 
 
@@ -714,21 +714,21 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// Gets the CAN transmit error counter
         /// </summary>
         /// <returns></returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "GetCanTransmitErrorCounter")]
+        [DllImport(SimNetDll, EntryPoint = "GetCanTransmitErrorCounter")]
         public static extern short GetCanTransmitErrorCounter();
 
         /// <summary>
         /// Returns the current simnet mode
         /// </summary>
         /// <returns>0 if simnet mode is simnet master</returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ubGetSimNetMode")]
+        [DllImport(SimNetDll, EntryPoint = "ubGetSimNetMode")]
         public static extern Byte ubGetSimNetMode();
 
         /// <summary>
         /// Returns the current simnet address
         /// </summary>
         /// <returns></returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "ubGetSimNetAddress")]
+        [DllImport(SimNetDll, EntryPoint = "ubGetSimNetAddress")]
         public static extern Byte ubGetSimNetAddress();
 
         /// <summary>
@@ -736,15 +736,15 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="uwTestDataId">The uw test data id.</param>
         /// <returns></returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "lGetSimNetTestData")]
+        [DllImport(SimNetDll, EntryPoint = "lGetSimNetTestData")]
         public static extern int lGetSimNetTestData(ushort uwTestDataId);
 
         // Message unit test functions
 
-        [DllImport("DllSimNetTest.dll", EntryPoint = "bIsMsgReceived")]
+        [DllImport(SimNetDll, EntryPoint = "bIsMsgReceived")]
         public static extern byte bIsMsgReceived(ushort uwMsgId);
 
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetNavigationTerminated")]
+        [DllImport(SimNetDll, EntryPoint = "SetNavigationTerminated")]
         public static extern void SetNavigationTerminated();
 
         // Nmea 2000 Lib
@@ -867,14 +867,14 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// or alwaus if a broadcast message is sent by the stack.
         /// </summary>
         /// <param name="frameReceivedCallback">Function pointer to register to receive callback handlers. </param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetFrameReceivedCallback", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(SimNetDll, EntryPoint = "SetFrameReceivedCallback", CallingConvention = CallingConvention.Cdecl)]
         public static extern void SetFrameReceivedCallback(NmeaMsgCallback frameReceivedCallback);
 
         /// <summary>
         /// Called when a message is sent on the nmea 2000 stack which has been registered with the stack.
         /// </summary>
         /// <param name="frameSentCallback">Function pointer to register to receive callback handlers.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetFrameSentCallback", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(SimNetDll, EntryPoint = "SetFrameSentCallback", CallingConvention = CallingConvention.Cdecl)]
         public static extern void SetFrameSentCallback(NmeaMsgCallback frameSentCallback);
 
         /// <summary>
@@ -884,7 +884,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="frame">NMEA2000 message struct.</param>
         /// <returns></returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SendArbitraryFrame", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(SimNetDll, EntryPoint = "SendArbitraryFrame", CallingConvention = CallingConvention.Cdecl)]
         public static extern Byte SendArbitraryFrame(ref NMEA_MSG_T frame);
 
         /// <summary>
@@ -892,7 +892,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         ///  registered with the stack or always if a broadcast fast packet message is sent by the stack. 
         /// </summary>
         /// <param name="frameReceivedCallback">Function pointer to register to receive callback handlers.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetFastPacketReceivedCallback", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(SimNetDll, EntryPoint = "SetFastPacketReceivedCallback", CallingConvention = CallingConvention.Cdecl)]
         public static extern void SetFastPacketReceivedCallback(NmeaMsgCallback frameReceivedCallback);
 
         /// <summary>
@@ -900,7 +900,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// registered with the stack. 
         /// </summary>
         /// <param name="frameSentCallback">Function pointer to register to receive callback handlers.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetFastPacketSentCallback", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(SimNetDll, EntryPoint = "SetFastPacketSentCallback", CallingConvention = CallingConvention.Cdecl)]
         public static extern void SetFastPacketSentCallback(NmeaMsgCallback frameSentCallback);
 
         /// <summary>
@@ -909,7 +909,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="frame">NMEA2000 message struct.</param>
         /// <returns></returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SendArbitraryFastPacket", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(SimNetDll, EntryPoint = "SendArbitraryFastPacket", CallingConvention = CallingConvention.Cdecl)]
         public static extern Byte SendArbitraryFastPacket(ref NMEA_MSG_T frame);
 
         /// <summary>
@@ -917,14 +917,14 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// or alwaus if a broadcast message is sent by the stack. 
         /// </summary>
         /// <param name="frameReceivedCallback">Function pointer to register to receive callback handlers.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetMultiPacketReceivedCallback", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(SimNetDll, EntryPoint = "SetMultiPacketReceivedCallback", CallingConvention = CallingConvention.Cdecl)]
         public static extern void SetMultiPacketReceivedCallback(NmeaMsgCallback frameReceivedCallback);
 
         /// <summary>
         /// Called when a multipacket message is sent on the nmea 2000 stack which has been registered with the stack.
         /// </summary>
         /// <param name="frameSentCallback">Function pointer to register to receive callback handlers.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetMultiPacketSentCallback", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(SimNetDll, EntryPoint = "SetMultiPacketSentCallback", CallingConvention = CallingConvention.Cdecl)]
         public static extern void SetMultiPacketSentCallback(NmeaMsgCallback frameSentCallback);
 
         /// <summary>
@@ -933,7 +933,7 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// </summary>
         /// <param name="frame">NMEA2000 message struct.</param>
         /// <returns></returns>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SendArbitraryMultiPacket", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(SimNetDll, EntryPoint = "SendArbitraryMultiPacket", CallingConvention = CallingConvention.Cdecl)]
         public static extern Byte SendArbitraryMultiPacket(ref NMEA_MSG_T frame);
 
 
@@ -941,21 +941,21 @@ namespace Torrimex.Navsuite.SimNetInterface
         /// Called when the bus state has changed on the nmea 2000 stack
         /// </summary>
         /// <param name="busStateChangedCallback">Function pointer to register to receive callback handlers.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetBusStateChangedCallback", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(SimNetDll, EntryPoint = "SetBusStateChangedCallback", CallingConvention = CallingConvention.Cdecl)]
         public static extern void SetBusStateChangedCallback(BusStateChangedCallback busStateChangedCallback);
 
         /// <summary>
         /// Called when the address has changed on the nmea 2000 stack
         /// </summary>
         /// <param name="addressChangedCallback">Function pointer to register to receive callback handlers.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetAddressChangedCallback", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(SimNetDll, EntryPoint = "SetAddressChangedCallback", CallingConvention = CallingConvention.Cdecl)]
         public static extern void SetAddressChangedCallback(AddressChangedCallback addressChangedCallback);
 
         /// <summary>
         /// Called when a  frame is received on the nmea 2000 stack
         /// </summary>
         /// <param name="frameReceivedCallback">Function pointer to register to receive callback handlers.</param>
-        [DllImport("DllSimNetTest.dll", EntryPoint = "SetSingleFrameReceivedCallback", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport(SimNetDll, EntryPoint = "SetSingleFrameReceivedCallback", CallingConvention = CallingConvention.Cdecl)]
         public static extern void SetSingleFrameReceivedCallback(NmeaMsgCallback frameReceivedCallback);
 
 
