@@ -9,7 +9,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 		#endregion
 
 		#region private Delegates
-		private static EventHandler<Navico.SimNet.NmeaMessageEventArgs> wrapperFrameReceived = new EventHandler<Navico.SimNet.NmeaMessageEventArgs>(MiddleMan_FrameRecieved);
+		private static EventHandler<Navico.SimNet.NmeaMessageEventArgs> wrapperFrameReceived = new EventHandler<Navico.SimNet.NmeaMessageEventArgs>(MiddleMan_FrameReceived);
 		private static EventHandler<Navico.SimNet.NmeaMessageEventArgs> wrapperFrameSent = new EventHandler<Navico.SimNet.NmeaMessageEventArgs>(MiddleMan_FrameSent);
 		private static EventHandler<Navico.SimNet.NmeaMessageEventArgs> wrapperFastPacketReceived = new EventHandler<Navico.SimNet.NmeaMessageEventArgs>(MiddleMan_FastPacketReceived);
 		private static EventHandler<Navico.SimNet.NmeaMessageEventArgs> wrapperFastPacketSent = new EventHandler<Navico.SimNet.NmeaMessageEventArgs>(MiddleMan_FastPacketSent);
@@ -313,7 +313,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 		/// then notify udnerlying event subscribers
 		/// Function Name    : MiddleMan_FrameReceived  
 		/// </summary>
-		private static void MiddleMan_FrameRecieved(object sender, Navico.SimNet.NmeaMessageEventArgs eventInfo)
+		private static void MiddleMan_FrameReceived(object sender, Navico.SimNet.NmeaMessageEventArgs eventInfo)
 		{
 			if (_FrameReceived != null)
 			{

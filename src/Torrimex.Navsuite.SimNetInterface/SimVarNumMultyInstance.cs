@@ -72,7 +72,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 			_InstanceName = instanceName;
 		}
 
-		public SimVarNumMultyInstance(byte instanceID, string instanceName,  string strName, double scale, ushort uwNumI, VarType valueType) : this (instanceID, instanceName, strName, scale, uwNumI)
+		public SimVarNumMultyInstance(byte instanceID, string instanceName,  string strName, double scale, ushort uwNumId, VarType valueType) : this (instanceID, instanceName, strName, scale, uwNumId)
 		{
 			_VarTypeStr = valueType.ToString();
 		}
