@@ -431,10 +431,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 		/// </summary>
 		private static void MiddleMan_AddressChanged(byte address)
 		{
-			if (_AddressChanged != null)
-			{
-				_AddressChanged?.Invoke(address);
-			}
+			_AddressChanged?.Invoke(address);
 		}
 
 		/// <summary>
@@ -465,17 +462,11 @@ namespace Torrimex.Navsuite.SimNetInterface
 		{
 			if (busState == 0)
 			{
-				if (_busOff != null)
-				{
-					_busOff?.Invoke(null, EventArgs.Empty);
-				}
+				_busOff?.Invoke(null, EventArgs.Empty);
 			}
 			else
 			{
-				if (_busOn != null)
-				{
-					_busOn?.Invoke(null, EventArgs.Empty);
-				}
+				_busOn?.Invoke(null, EventArgs.Empty);
 			}
 		}
 		#endregion

@@ -74,7 +74,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 
 		#region Member Variables
 
-		SatelliteInfo[] _Value = new SatelliteInfo[(int)SimNetVariables.NumberOfSupportedSatellites];
+		SatelliteInfo[] _Value = new SatelliteInfo[SimNetVariables.NumberOfSupportedSatellites];
 
 		#endregion
 	}

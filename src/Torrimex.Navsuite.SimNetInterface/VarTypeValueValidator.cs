@@ -12,27 +12,27 @@ namespace Torrimex.Navsuite.SimNetInterface
 				switch(varType)
 				{
 					case VarType.int16:
-						return (toValidate.Value < (double)Int16.MaxValue - 2 );
+						return (toValidate.Value < Int16.MaxValue - 2 );
 					case VarType.uint16:
-						return (toValidate.Value < (double)UInt16.MaxValue - 2 );
+						return (toValidate.Value < UInt16.MaxValue - 2 );
 					case VarType.int24:
 						return (toValidate.Value < 8388606.0 );
 					case VarType.int32:
-						return (toValidate.Value < (double)Int32.MaxValue - 2 );
+						return (toValidate.Value < Int32.MaxValue - 2 );
 					case VarType.uint32:
-						return (toValidate.Value < (double)UInt32.MaxValue - 2 );
+						return (toValidate.Value < UInt32.MaxValue - 2 );
 					case VarType.int64:
-						return (toValidate.Value < (double)Int64.MaxValue - 2 );
+						return (toValidate.Value < Int64.MaxValue - 2 );
 					case VarType.uint64:
-						return (toValidate.Value < (double)UInt64.MaxValue - 2 );
+						return (toValidate.Value < UInt64.MaxValue - 2 );
 					case VarType.int8:
-						return (toValidate.Value < (double)SByte.MaxValue - 2 );
+						return (toValidate.Value < SByte.MaxValue - 2 );
 					case VarType.uint8:
-						return (toValidate.Value < (double)Byte.MaxValue - 2 );
+						return (toValidate.Value < Byte.MaxValue - 2 );
 					case VarType.float64: // double
 						return (toValidate.Value < Double.MaxValue - 2 );
 					case VarType.float32: // single
-						return (toValidate.Value < (double)Single.MaxValue - 2 );
+						return (toValidate.Value < Single.MaxValue - 2 );
 
 					default : // undef(default) and cstr(constant string)
 						return true;

@@ -16,7 +16,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 	        Type[] types = asm.GetTypes();
 	        foreach (Type type in types)
 	        {
-	            if (type.IsClass && type.GetInterface(("ISimNetVariableMapper"))!=null && !type.IsAbstract)
+	            if (type.IsClass && type.GetInterface("ISimNetVariableMapper")!=null && !type.IsAbstract)
 	            {
 	            	_List.Add((ISimNetVariableMapper)asm.CreateInstance(type.ToString(), true));
 	            }
