@@ -101,13 +101,13 @@ public class StackTests
         SimNetMulticastEvents.MultiPacketSent += multi;
         try
         {
-            NmeaMessage heading = Message(127250, 8, 2, 0xFF, 35);
-            NmeaMessage position = Message(129029, 43, 3, 0xFF, 35);
+            NmeaMessage heading = Message(127250, 8, 2, SimNetDllImport.NMEA_GLOBAL, 35);
+            NmeaMessage position = Message(129029, 43, 3, SimNetDllImport.NMEA_GLOBAL, 35);
             NmeaMessage request = Message(126464, 12, 6, 17, 35);
             Assert.Equal(1, SimNetDllImport.SendFrame(heading));
             Assert.Equal(1, SimNetDllImport.SendFastPacket(position));
             Assert.Equal(1, SimNetDllImport.SendMultiPacket(request));
-            Assert.Equal(0, SimNetDllImport.SendFrame(Message(127250, 9, 2, 0xFF, 35)));
+            Assert.Equal(0, SimNetDllImport.SendFrame(Message(127250, 9, 2, SimNetDllImport.NMEA_GLOBAL, 35)));
 
             Assert.Equal(new[] { "frame", "fast", "multi" }, sent.ConvertAll(p => p.Key));
             AssertSame(heading, sent[0].Value);
@@ -170,8 +170,8 @@ public class StackTests
         SimNetMulticastEvents.AddressChanged += claimed;
         try
         {
-            NmeaMessage rudder = Message(127245, 8, 2, 0xFF, 12);
-            NmeaMessage engine = Message(127489, 26, 2, 0xFF, 12);
+            NmeaMessage rudder = Message(127245, 8, 2, SimNetDllImport.NMEA_GLOBAL, 12);
+            NmeaMessage engine = Message(127489, 26, 2, SimNetDllImport.NMEA_GLOBAL, 12);
             NmeaMessage product = Message(126996, 134, 6, 35, 12);
             Bus.Deliver(Bus.SingleFrame, rudder);
             Bus.Deliver(Bus.FastPacket, engine);

@@ -210,8 +210,7 @@ namespace Torrimex.Navsuite.SimNetInterface
 
         private static void CreateRealSimVars()
         {
-            Assembly assemb = Assembly.GetExecutingAssembly();
-            Type[] Types = assemb.GetTypes();
+            Type[] Types = Assembly.GetExecutingAssembly().GetTypes();
 
             for (int x = 0; x < Types.Length; x++)
             {
